@@ -1,0 +1,10 @@
+namespace SysaVex.Models
+{
+    public class ACon
+    {
+        public string lov_tipo_contacto { get; set; }
+        public string tx_contacto { get; set; }
+        public string fg_contacto_preferencial { get; set; }
+        public string tx_obs { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace SysaVex.Models
+{
+    public class AEst
+    {
+        public string lov_tipo_estagio { get; set; }
+        public string tx_instituicao_est { get; set; }
+        public string tx_estagio { get; set; }
+        public string tx_classificacao_est { get; set; }
+        public string dt_inicio_est { get; set; }
+        public string dt_conclusao_est { get; set; }
+    }
+}

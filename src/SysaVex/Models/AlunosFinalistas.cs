@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+
+namespace SysaVex.Models
+{
+    public class AlunosFinalistas
+    {
+        public string dt_ext { get; set; }
+        public string sw_ver { get; set; }
+        public string sw { get; set; }
+        public string uo { get; set; }
+        public string ano_let { get; set; }
+        public List<PEsc> p_esc { get; set; }
+
+        public AlunosFinalistas()
+        {
+            this.p_esc = new List<PEsc>();
+        }
+
+        public AlunosFinalistas(DateTime dt_ext, string sw_ver, string sw, string uo, string ano_let, List<PEsc> p_esc)
+        {
+            this.dt_ext = dt_ext.ToString("dd-MM-yyyy");
+            this.sw_ver = sw_ver;
+            this.sw = sw;
+            this.uo = uo;
+            this.ano_let = ano_let;
+            this.p_esc = p_esc;
+        }
+
+        public class PAln
+        {
+            public string cod_al_me { get; set; }
+            public string concluiu { get; set; }
+
+            public PAln() { }
+
+            public PAln(string cod_al_me, bool concluiu)
+            {
+                this.cod_al_me = cod_al_me;
+                this.concluiu = concluiu ? "S" : "N";
+            }
+        }
+
+        public class PEsc
+        {
+            public string esc { get; set; }
+            public List<PAln> p_alns { get; set; }
+
+            public PEsc()
+            {
+                this.p_alns = new List<PAln>();
+            }
+
+            public PEsc(string esc, List<PAln> p_alns)
+            {
+                this.esc = esc;
+                this.p_alns = p_alns;
+            }
+        }
+    }
+}
