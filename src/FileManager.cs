@@ -98,7 +98,7 @@ namespace SysaVex.Services
         }
 
         public bool EnviarFicheiro(string BaseUrl, string EndPoint, Credenciais Cred, string Path, string FileName,
-            bool UsarWserver2003, ref string Msg)
+            bool UsarWserver2003, out string Msg)
         {
             Resultado<RespostaEnvio> R = EnviarFicheiro(BaseUrl, EndPoint, Cred.UserName, Cred.Password, Path, FileName,
                 UsarWserver2003);

@@ -38,7 +38,7 @@ namespace SysaVex.Services
             }
 
             return F.EnviarFicheiro(BaseUrl, epUrl + Utils.GetEnumDescription(EndPoint.Assiduidade), Credprog,
-                Path, FileName, MachineWindowsServer2003, ref Msg);
+                Path, FileName, MachineWindowsServer2003, out Msg);
         }
 
         public bool EnviarPessoas(string Path, string FileName, ref string Msg)
@@ -62,7 +62,7 @@ namespace SysaVex.Services
             }
 
             return F.EnviarFicheiro(BaseUrl, epUrl + Utils.GetEnumDescription(EndPoint.Pessoas), Credprog,
-                Path, FileName, MachineWindowsServer2003, ref Msg);
+                Path, FileName, MachineWindowsServer2003, out Msg);
         }
 
         public bool EnviarTempoServico(string Path, string FileName, ref string Msg)
@@ -87,7 +87,7 @@ namespace SysaVex.Services
             }
 
             return F.EnviarFicheiro(BaseUrl, epUrl + Utils.GetEnumDescription(EndPoint.TemposServico), Credprog,
-                Path, FileName, MachineWindowsServer2003, ref Msg);
+                Path, FileName, MachineWindowsServer2003, out Msg);
         }
 
         public bool EnviarRecibos(string Path, string FileName, ref string Msg)
@@ -112,7 +112,7 @@ namespace SysaVex.Services
             }
 
             return F.EnviarFicheiro(BaseUrl, epUrl + Utils.GetEnumDescription(EndPoint.Recibos), Credprog,
-                Path, FileName, MachineWindowsServer2003, ref Msg);
+                Path, FileName, MachineWindowsServer2003, out Msg);
         }
 
         public bool EnvioTestesFicheiro(EndPoint Ep, string Path, string FileName, ref string Msg)
@@ -129,7 +129,7 @@ namespace SysaVex.Services
             var BaseUrl = EndPointManager.BaseUrlTestes;
             var epUrl = "ords/norvirio/addnd/";
             return F.EnviarFicheiro(BaseUrl, epUrl + Utils.GetEnumDescription(Ep), Credprog,
-                Path, FileName, false, ref Msg);
+                Path, FileName, false, out Msg);
         }
 
         public bool EnvioTestesFicheiroServer2003(EndPoint Ep, string Path, string FileName, ref string Msg)
@@ -147,7 +147,7 @@ namespace SysaVex.Services
             var epUrl = "igefetest/";
 
             return F.EnviarFicheiro(BaseUrl, epUrl + Utils.GetEnumDescription(Ep), Credprog,
-                Path, FileName, true, ref Msg);
+                Path, FileName, true, out Msg);
         }
 
         public Resultado<RespostaEnvio> SetFicheirosSEPA(DadosFicheiroSEPA Dados, bool Testes)
@@ -242,7 +242,7 @@ namespace SysaVex.Services
             }
 
             return F.EnviarFicheiro(BaseUrl, epUrl + "addnd_cessacao_funcoes", Credprog,
-                Path, FileName, MachineWindowsServer2003, ref Msg);
+                Path, FileName, MachineWindowsServer2003, out Msg);
         }
 
         

@@ -19,7 +19,7 @@ namespace SysaVex.Models
             Success = false;
         }
 
-        public Resultado(string Msg, string ErrorDetails, string StatusCode, string StatusDescription, T Dados, bool Success)
+        public Resultado(string Msg, string ErrorDetails, string StatusCode, string StatusDescription, T Dados, bool Success = false)
         {
             SetValores(Msg, ErrorDetails, StatusCode, StatusDescription, Dados, Success);
         }

@@ -1,4 +1,3 @@
-using MilaLia.Core.Data;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -16,7 +15,7 @@ namespace SysaVex.Services
             string endpoint = "ords/norvirio/ent/";
             if (lServe2003)
             {
-                baseUrl = EndPointManager.BaseUrlFensavia;
+                baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
@@ -28,7 +27,7 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.PlanosCurriculares), credenciaisAlunos, Path, FileName, lServe2003, ref Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.PlanosCurriculares), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
         }
 
         public bool EnviarTurmasSalas(string Path, string FileName, ref string Msg)
@@ -41,7 +40,7 @@ namespace SysaVex.Services
             string endpoint = "ords/norvirio/ent/";
             if (lServe2003)
             {
-                baseUrl = EndPointManager.BaseUrlFensavia;
+                baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
@@ -53,7 +52,7 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Turmas), credenciaisAlunos, Path, FileName, lServe2003, ref Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Turmas), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
         }
 
         public bool EnviarAlunos(string Path, string FileName, ref string Msg)
@@ -66,7 +65,7 @@ namespace SysaVex.Services
             string endpoint = "ords/norvirio/ent/";
             if (lServe2003)
             {
-                baseUrl = EndPointManager.BaseUrlFensavia;
+                baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
@@ -78,7 +77,7 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Alunos), credenciaisAlunos, Path, FileName, lServe2003, ref Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Alunos), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
         }
 
         public bool EnviarProfessores(string Path, string FileName, ref string Msg)
@@ -91,7 +90,7 @@ namespace SysaVex.Services
             string endpoint = "ords/norvirio/ent/";
             if (lServe2003)
             {
-                baseUrl = EndPointManager.BaseUrlFensavia;
+                baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
@@ -103,7 +102,7 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Professores), credenciaisAlunos, Path, FileName, lServe2003, ref Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Professores), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
         }
 
         public bool EnvioTestesFicheiro(EndPoint Ep, string Path, string FileName, ref string Msg)
@@ -122,14 +121,23 @@ namespace SysaVex.Services
                 string baseUrl = EndPointManager.BaseUrlTestes;
                 string endpoint = "ords/norvirio/ent/";
 
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(Ep), credenciaisAlunos, Path, FileName, false, ref Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(Ep), credenciaisAlunos, Path, FileName, false, out Msg);
             }
         }
 
         public bool EnvioTestesFicheiroServer2003(EndPoint Ep, string Path, string FileName, ref string Msg)
         {
-            Msg = "Este método ainda não está implementado.";
-            return false;
+            FileManager f = new FileManager();
+
+            SysaVex.Models.Credenciais credenciaisAlunos = Services.CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, true);
+
+            if (credenciaisAlunos == null)
+            {
+                Msg = "As credenciais são inválidas";
+                return false;
+            }
+            else
+                return f.EnviarFicheiro(EndPointManager.BaseUrlInvovar, "igefetest/" + Utils.GetEnumDescription(Ep), credenciaisAlunos, Path, FileName, true, out Msg);
         }
         
         public SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> SetAlunosFinalistas(SysaVex.Models.AlunosFinalistas dados, bool testes)

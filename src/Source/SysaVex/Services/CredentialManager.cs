@@ -70,7 +70,7 @@ namespace SysaVex.Services
         /// <param name="Programa">Programa</param>
         /// <param name="Testes">True ou False</param>
         /// <returns>Obtém a credencial</returns>
-        public static Credenciais GetCredencialPrograma(Credenciais.Programa Programa, bool Testes)
+        public static Credenciais GetCredencialPrograma(Credenciais.Programa Programa, bool Testes = false)
         {
             // Verificar se está inicializada
             if (ListaCredenciais == null)

@@ -1,0 +1,6 @@
+namespace SysaVex.Models
+{
+    public class AMor
+    {
+    }
+}
