@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using MilaLia.Core.Shared;
 using SysaVex.Models;
 using SysaVex.Services;
@@ -31,6 +32,21 @@ namespace SysaVex.Tests
             Assert.Equal(new[] { ufcd }, DisciplinasManager.SearchDisciplina("SEGURANCA"));
             Assert.Same(matematica, DisciplinasManager.GetDisciplina("100", "10", AppItem.Regular));
             Assert.Same(ufcd, DisciplinasManager.GetDisciplina("100", "10", AppItem.Profissional));
+        }
+
+        [Fact]
+        public void CarregaAsDisciplinasDoServicoEProcuraPorModuloEUFCD()
+        {
+            using var norvirio = new NorvirioDeTeste();
+            norvirio.Dados("get_disciplinas", """
+                [ { "tipo_ensino": "Profissional", "cod_disciplina": "UFCD0349", "des_disciplina": "Ambiente", "ano_escolar": "10", "misi": [] },
+                  { "tipo_ensino": "Regular", "cod_disciplina": "MAT", "des_disciplina": "Matemática", "ano_escolar": "10", "misi": [] } ]
+                """);
+            DisciplinasManager.SetListaDisciplinas(null);
+
+            Assert.Equal(new[] { "UFCD0349", "MAT" }, DisciplinasManager.GetListaDisciplinas().Select(d => d.cod_disciplina));
+            Assert.Equal("Matemática", DisciplinasManager.GetDisciplina("mat").des_disciplina);
+            Assert.Equal("Ambiente", Assert.Single(DisciplinasManager.SearchUFCD("UFCD0349")).des_disciplina);
         }
     }
 }
