@@ -46,9 +46,10 @@ namespace ServidorNorvirio
                 }
 
                 string ficheiro = Path.Combine(pasta, nome + ".json");
-                if (File.Exists(ficheiro) || HttpMethods.IsGet(ctx.Request.Method))
+                bool temDados = File.Exists(ficheiro);
+                if (temDados || HttpMethods.IsGet(ctx.Request.Method))
                 {
-                    JsonNode dados = File.Exists(ficheiro) ? Filtrar(JsonNode.Parse(File.ReadAllText(ficheiro)), parametros) : null;
+                    JsonNode dados = temDados ? Filtrar(JsonNode.Parse(File.ReadAllText(ficheiro)), parametros) : null;
                     if (dados == null)
                     {
                         ctx.Response.StatusCode = StatusCodes.Status404NotFound;
