@@ -14,6 +14,7 @@ namespace SysaVex.Services
         {
             if (myListaDisciplinas == null || myListaDisciplinas.Any() == false)
             {
+                myListaDisciplinas = new List<Disciplina>();
                 var MachineWindowsServer2003 = Utils.IsWindowsServer2003();
                 EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
                 var epUrl = "ords/norvirio/adm/get_disciplinas";
@@ -26,7 +27,9 @@ namespace SysaVex.Services
                 headers.Add("username", Credprog.UserName);
                 headers.Add("password", Credprog.Password);
 
-                myListaDisciplinas = Utils.GETdados<List<Disciplina>>(epUrl, true, headers).Dados;
+                var resposta = Utils.GETdados<List<Disciplina>>(epUrl, true, headers);
+                if (resposta.Success)
+                    myListaDisciplinas = resposta.Dados;
             }
         }
 

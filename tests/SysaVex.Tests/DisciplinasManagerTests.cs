@@ -38,6 +38,10 @@ namespace SysaVex.Tests
         public void CarregaAsDisciplinasDoServicoEProcuraPorModuloEUFCD()
         {
             using var norvirio = new NorvirioDeTeste();
+            DisciplinasManager.SetListaDisciplinas(null);
+            Assert.Null(DisciplinasManager.GetDisciplina("mat"));
+            Assert.Empty(DisciplinasManager.SearchDisciplina("mat"));
+
             norvirio.Dados("get_disciplinas", """
                 [ { "tipo_ensino": "Profissional", "cod_disciplina": "UFCD0349", "des_disciplina": "Ambiente", "ano_escolar": "10", "misi": [] },
                   { "tipo_ensino": "Regular", "cod_disciplina": "MAT", "des_disciplina": "Matemática", "ano_escolar": "10", "misi": [] } ]
