@@ -233,7 +233,7 @@ namespace SysaVex.Services
                     epUrl = "igefetest/";
             }
 
-            Credenciais Credprog = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Pessoal);
+            Credenciais Credprog = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Pessoal, EnvioParaEnderecoTestes);
 
             if (Credprog == null)
             {

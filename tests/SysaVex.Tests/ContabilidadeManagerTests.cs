@@ -125,6 +125,10 @@ namespace SysaVex.Tests
                 () => contabilidade.EnvioCompromissos("123456", "2026", "600000001", compromissos, false));
 
             Assert.StartsWith("setNumeroCompromissoUO: ", resposta.Msg);
+
+            norvirio.Dados("setNumeroCompromissoUO", """ "{\"ws_id\":9,\"messages\":[{\"cod_msg\":\"0\",\"msg\":\"aceite\"}]}" """);
+            var entreAspas = contabilidade.EnvioCompromissos("123456", "2026", "600000001", compromissos, false);
+            Assert.Equal((true, "aceite"), (entreAspas.Success, entreAspas.Msg));
         }
 
         [Fact]
@@ -142,6 +146,18 @@ namespace SysaVex.Tests
             var resposta = norvirio.ConfirmaEnvioJSON("reconciliacao_bancaria", "\"banco\":\"BPI\"", () => contabilidade.EnviaReconciliacaoBancaria(reconciliacao, false));
 
             Assert.StartsWith("reconciliacao_bancaria: ", resposta.Msg);
+
+            var lista = CredentialManager.GetListaCredenciais();
+            var producao = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Contabilidade);
+            lista.Remove(producao);
+            try
+            {
+                norvirio.ConfirmaEnvioJSON("reconciliacao_bancaria", "\"banco\":\"CGD\"", () => contabilidade.EnviaReconciliacaoBancaria(reconciliacao, true));
+            }
+            finally
+            {
+                lista.Add(producao);
+            }
         }
 
         [Fact]

@@ -23,6 +23,18 @@ namespace SysaVex.Tests
             norvirio.ConfirmaEnvio("addnd_cessacao_funcoes", (p, f) => (pessoal.EnviarCessacaoFuncoes(p, f, true, ref m), m));
             norvirio.ConfirmaEnvio("addnd_pessoas", (p, f) => (pessoal.EnvioTestesFicheiro(PessoalManager.EndPoint.Pessoas, p, f, ref m), m));
             norvirio.ConfirmaEnvio("addnd_recibos", (p, f) => (pessoal.EnvioTestesFicheiroServer2003(PessoalManager.EndPoint.Recibos, p, f, ref m), m));
+
+            var lista = CredentialManager.GetListaCredenciais();
+            var producao = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Pessoal);
+            lista.Remove(producao);
+            try
+            {
+                norvirio.ConfirmaEnvio("addnd_cessacao_funcoes", (p, f) => (pessoal.EnviarCessacaoFuncoes(p, f, true, ref m), m));
+            }
+            finally
+            {
+                lista.Add(producao);
+            }
         }
 
         [Fact]

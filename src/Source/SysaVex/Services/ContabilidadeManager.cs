@@ -767,7 +767,7 @@ namespace SysaVex.Services
         public Resultado<RespostaEnvio> EnviaReconciliacaoBancaria(ReconcBancaria Dados, bool EnvioParaTestes)
         {
             //Obtem a credencial
-            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Contabilidade, false);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Contabilidade, EnvioParaTestes);
             if (credenciais == null)
             {
                 return new Resultado<RespostaEnvio>() { Msg = "As credenciais são inválidas" };
