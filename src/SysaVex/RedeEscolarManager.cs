@@ -656,7 +656,7 @@ namespace SysaVex.Services
 			if (YouAreOnWindowsServer2003)
 				return R;
 
-			return POSTdadosV1(BaseUrl, EndP, Dados, DicHeaderValues, YouAreOnWindowsServer2003);
+			return POSTdadosV1(BaseUrl, EndP, Dados, DicHeaderValues, true);
 		}
 
 		private static Resultado<T> GETdados<T>(string EndP, bool Testes, Dictionary<string, string> DicHeaderValues, bool IsServer2003) where T : class, new()
