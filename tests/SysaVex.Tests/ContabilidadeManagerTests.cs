@@ -147,17 +147,8 @@ namespace SysaVex.Tests
 
             Assert.StartsWith("reconciliacao_bancaria: ", resposta.Msg);
 
-            var lista = CredentialManager.GetListaCredenciais();
-            var producao = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Contabilidade);
-            lista.Remove(producao);
-            try
-            {
-                norvirio.ConfirmaEnvioJSON("reconciliacao_bancaria", "\"banco\":\"CGD\"", () => contabilidade.EnviaReconciliacaoBancaria(reconciliacao, true));
-            }
-            finally
-            {
-                lista.Add(producao);
-            }
+            NorvirioDeTeste.SemCredencialDeProducao(Credenciais.Programa.Contabilidade, () =>
+                norvirio.ConfirmaEnvioJSON("reconciliacao_bancaria", "\"banco\":\"CGD\"", () => contabilidade.EnviaReconciliacaoBancaria(reconciliacao, true)));
         }
 
         [Fact]

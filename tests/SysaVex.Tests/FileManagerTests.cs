@@ -42,21 +42,14 @@ namespace SysaVex.Tests
         public void ProgramaSemCredencialNaoEnviaNada()
         {
             using var norvirio = new NorvirioDeTeste();
-            var lista = CredentialManager.GetListaCredenciais();
-            var credencial = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Contabilidade);
-            lista.Remove(credencial);
-            try
+            NorvirioDeTeste.SemCredencialDeProducao(Credenciais.Programa.Contabilidade, () =>
             {
                 bool enviado = new ContabilidadeManager().EnviarMovimentos(Path.Combine(norvirio.Pasta, "movimentos.csv"), "movimentos.csv", out string msg);
 
                 Assert.False(enviado);
                 Assert.Equal("As credenciais são inválidas", msg);
                 Assert.False(Directory.Exists(Path.Combine(norvirio.Pasta, "recebidos")));
-            }
-            finally
-            {
-                lista.Add(credencial);
-            }
+            });
         }
 
         [Fact]

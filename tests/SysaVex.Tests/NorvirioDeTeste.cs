@@ -70,6 +70,24 @@ namespace SysaVex.Tests
             return resposta;
         }
 
+        /// <summary>
+        /// Corre a ação sem a credencial de produção do programa e repõe-na no fim
+        /// </summary>
+        public static void SemCredencialDeProducao(Credenciais.Programa programa, Action acao)
+        {
+            var lista = CredentialManager.GetListaCredenciais();
+            var producao = CredentialManager.GetCredencialPrograma(programa);
+            lista.Remove(producao);
+            try
+            {
+                acao();
+            }
+            finally
+            {
+                lista.Add(producao);
+            }
+        }
+
         public void Dispose()
         {
             app.StopAsync().GetAwaiter().GetResult();

@@ -20,21 +20,10 @@ namespace SysaVex.Tests
             norvirio.ConfirmaEnvio("addnd_tempos_servico", (p, f) => (pessoal.EnviarTempoServico(p, f, ref m), m));
             norvirio.ConfirmaEnvio("addnd_recibos", (p, f) => (pessoal.EnviarRecibos(p, f, ref m), m));
             norvirio.ConfirmaEnvio("addnd_cessacao_funcoes", (p, f) => (pessoal.EnviarCessacaoFuncoes(p, f, false, ref m), m));
-            norvirio.ConfirmaEnvio("addnd_cessacao_funcoes", (p, f) => (pessoal.EnviarCessacaoFuncoes(p, f, true, ref m), m));
+            NorvirioDeTeste.SemCredencialDeProducao(Credenciais.Programa.Pessoal, () =>
+                norvirio.ConfirmaEnvio("addnd_cessacao_funcoes", (p, f) => (pessoal.EnviarCessacaoFuncoes(p, f, true, ref m), m)));
             norvirio.ConfirmaEnvio("addnd_pessoas", (p, f) => (pessoal.EnvioTestesFicheiro(PessoalManager.EndPoint.Pessoas, p, f, ref m), m));
             norvirio.ConfirmaEnvio("addnd_recibos", (p, f) => (pessoal.EnvioTestesFicheiroServer2003(PessoalManager.EndPoint.Recibos, p, f, ref m), m));
-
-            var lista = CredentialManager.GetListaCredenciais();
-            var producao = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Pessoal);
-            lista.Remove(producao);
-            try
-            {
-                norvirio.ConfirmaEnvio("addnd_cessacao_funcoes", (p, f) => (pessoal.EnviarCessacaoFuncoes(p, f, true, ref m), m));
-            }
-            finally
-            {
-                lista.Add(producao);
-            }
         }
 
         [Fact]
