@@ -4,29 +4,29 @@ namespace SysaVex.Models
 {
     public class PAln
     {
-        private string headerResults;
-        private string numResults;
+        private string _cod_al_me;
+        private string _num_al_ext;
 
         public string cod_al_me
         {
             get
             {
-                return headerResults;
+                return _cod_al_me;
             }
             set
             {
-                headerResults = value;
+                _cod_al_me = value;
             }
         }
         public string num_al_ext
         {
             get
             {
-                return numResults;
+                return _num_al_ext;
             }
             set
             {
-                numResults = value;
+                _num_al_ext = value;
             }
         }
         public string nome { get; set; }

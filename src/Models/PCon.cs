@@ -2,28 +2,28 @@ namespace SysaVex.Models
 {
     public class PCon
     {
-        private string headerResults;
-        private string textResults;
+        private string _tp_con;
+        private string _val_con;
 
         public string tp_con { 
             get 
             {
-                return headerResults;
+                return _tp_con;
             } 
             set 
             {
-                headerResults = value;
+                _tp_con = value;
             } 
         }
         public string val_con 
         {
             get
             {
-                return textResults;
+                return _val_con;
             }
             set 
             { 
-                textResults = value;
+                _val_con = value;
             }
         }
         
@@ -31,27 +31,27 @@ namespace SysaVex.Models
 
     public class PConEe
     {
-        private string headerResults;
-        private string textResults;
+        private string _tp_con_ee;
+        private string _val_con_ee;
 
         public string tp_con_ee {
             get 
             {
-                return headerResults;
+                return _tp_con_ee;
             } 
             set 
             {
-                headerResults = value;
+                _tp_con_ee = value;
             }
         }
         public string val_con_ee {
             get
             {
-                return textResults;
+                return _val_con_ee;
             }
             set
             {
-                textResults = value;
+                _val_con_ee = value;
             }
         }
     }

@@ -2,215 +2,215 @@ namespace SysaVex.Models
 {
     public class PDi
     {
-        private string headerResults;
+        private string _tp_di;
 
-        private string numberDocResults;
+        private string _n_di;
 
-        private string numberDocResults2;
+        private string _n_di_cd;
 
-        private string nifResults;
+        private string _nif;
 
-        private string nissResults;
+        private string _niss;
 
-        private string snsResults;
+        private string _sns;
 
-        private string dateResults;
+        private string _dt_val_di;
 
-        private string countryResults;
+        private string _pais_emi_di;
 
         public string tp_di {
             get 
             {
-                return headerResults;
+                return _tp_di;
             }
             set 
             {
-                headerResults = value;
+                _tp_di = value;
             }
         }
         public string n_di
         {
             get
             {
-                return numberDocResults;
+                return _n_di;
             }
             set
             {
-                numberDocResults = value;
+                _n_di = value;
             }
         }
         public string n_di_cd
         {
             get
             {
-                return numberDocResults2;
+                return _n_di_cd;
             }
             set
             {
-                numberDocResults2 = value;
+                _n_di_cd = value;
             }
         }
         public string nif
         {
             get
             {
-                return nifResults;
+                return _nif;
             }
             set
             {
-                nifResults = value;
+                _nif = value;
             }
         }
         public string niss
         {
             get
             {
-                return nissResults;
+                return _niss;
             }
             set
             {
-                nissResults = value;
+                _niss = value;
             }
         }
         public string sns
         {
             get
             {
-                return snsResults;
+                return _sns;
             }
             set
             {
-                snsResults = value;
+                _sns = value;
             }
         }
         public string dt_val_di
         {
             get
             {
-                return dateResults;
+                return _dt_val_di;
             }
             set
             {
-                dateResults = value;
+                _dt_val_di = value;
             }
         }
         public string pais_emi_di
         {
             get
             {
-                return countryResults;
+                return _pais_emi_di;
             }
             set
             {
-                countryResults = value;
+                _pais_emi_di = value;
             }
         }
     }
 
     public class PDisEe
     {
-        private string headerResults;
+        private string _tp_di_ee;
 
-        private string numberDocExResults;
+        private string _n_di_ee;
 
-        private string numberDocExResults2;
+        private string _n_di_ee_cd;
 
-        private string nifExResults;
+        private string _nif_ee;
 
-        private string nissExResults;
+        private string _niss_ee;
 
-        private string snsExResults;
+        private string _sns_ee;
 
-        private string dateResults;
+        private string _dt_val_di_ee;
 
-        private string countryResults;
+        private string _pais_emi_di_ee;
 
         public string tp_di_ee
         {
             get
             {
-                return headerResults;
+                return _tp_di_ee;
             }
             set
             {
-                headerResults = value;
+                _tp_di_ee = value;
             }
         }
         public string n_di_ee
         {
             get
             {
-                return numberDocExResults;
+                return _n_di_ee;
             }
             set
             {
-                numberDocExResults = value;
+                _n_di_ee = value;
             }
         }
         public string n_di_ee_cd
         {
             get
             {
-                return numberDocExResults2;
+                return _n_di_ee_cd;
             }
             set
             {
-                numberDocExResults2 = value;
+                _n_di_ee_cd = value;
             }
         }
         public string nif_ee
         {
             get
             {
-                return nifExResults;
+                return _nif_ee;
             }
             set
             {
-                nifExResults = value;
+                _nif_ee = value;
             }
         }
         public string niss_ee
         {
             get
             {
-                return nissExResults;
+                return _niss_ee;
             }
             set
             {
-                nissExResults = value;
+                _niss_ee = value;
             }
         }
         public string sns_ee
         {
             get
             {
-                return snsExResults;
+                return _sns_ee;
             }
             set
             {
-                snsExResults = value;
+                _sns_ee = value;
             }
         }
         public string dt_val_di_ee
         {
             get
             {
-                return dateResults;
+                return _dt_val_di_ee;
             }
             set
             {
-                dateResults = value;
+                _dt_val_di_ee = value;
             }
         }
         public string pais_emi_di_ee
         {
             get
             {
-                return countryResults;
+                return _pais_emi_di_ee;
             }
             set
             {
-                countryResults = value;
+                _pais_emi_di_ee = value;
             }
         }
     }

@@ -4,121 +4,121 @@ namespace SysaVex.Models
 {
     public class PEe
     {
-        private string nameExResults;
+        private string _nome_ee;
 
-        private string dateResults;
+        private string _dt_nasc_ee;
 
-        private string sexEeResults;
+        private string _sexo_ee;
 
-        private string countryResults;
+        private string _pais_nasc_ee;
 
-        private string nationResults;
+        private string _nac_ee;
 
-        private string dateStartResults;
+        private string _dt_ini_ee;
 
-        private string dateEndResults;
+        private string _dt_fim_ee;
 
-        private string relationshipResults;
+        private string _tp_rel_ee;
 
-        private string reqEnqResults;
+        private string _enq_rel_ee;
 
         public string nome_ee
         {
             get
             {
-                return nameExResults;
+                return _nome_ee;
             }
             set
             {
-                nameExResults = value;
+                _nome_ee = value;
             }
         }
         public string dt_nasc_ee
         {
             get
             {
-                return dateResults;
+                return _dt_nasc_ee;
             }
             set
             {
-                dateResults = value;
+                _dt_nasc_ee = value;
             }
         }
         public string sexo_ee
         {
             get
             {
-                return sexEeResults;
+                return _sexo_ee;
             }
             set
             {
-                sexEeResults = value;
+                _sexo_ee = value;
             }
         }
         public string pais_nasc_ee
         {
             get
             {
-                return countryResults;
+                return _pais_nasc_ee;
             }
             set
             {
-                countryResults = value;
+                _pais_nasc_ee = value;
             }
         }
         public string nac_ee
         {
             get
             {
-                return nationResults;
+                return _nac_ee;
             }
             set
             {
-                nationResults = value;
+                _nac_ee = value;
             }
         }
         public string dt_ini_ee
         {
             get
             {
-                return dateStartResults;
+                return _dt_ini_ee;
             }
             set
             {
-                dateStartResults = value;
+                _dt_ini_ee = value;
             }
         }
         public string dt_fim_ee
         {
             get
             {
-                return dateEndResults;
+                return _dt_fim_ee;
             }
             set
             {
-                dateEndResults = value;
+                _dt_fim_ee = value;
             }
         }
         public string tp_rel_ee
         {
             get
             {
-                return relationshipResults;
+                return _tp_rel_ee;
             }
             set
             {
-                relationshipResults = value;
+                _tp_rel_ee = value;
             }
         }
         public string enq_rel_ee
         {
             get
             {
-                return reqEnqResults;
+                return _enq_rel_ee;
             }
             set
             {
-                reqEnqResults = value;
+                _enq_rel_ee = value;
             }
         }
         public List<PDisEe> p_dis_ee { get; set; }

@@ -2,164 +2,164 @@ namespace SysaVex.Models
 {
     public class PMor
     {
-        private string typeAddressResults;
+        private string _tp_mor;
 
-        private string countryResults;
+        private string _pais_mor;
 
-        private string addressResults;
+        private string _morada;
 
-        private string cp4Results;
+        private string _cp4;
 
-        private string cp3Results;
+        private string _cp3;
 
-        private string localResults;
+        private string _local_mor;
 
         public string tp_mor 
         {
             get 
             {
-                return typeAddressResults;
+                return _tp_mor;
             }
             set 
             { 
-                typeAddressResults = value;
+                _tp_mor = value;
             } 
         }
         public string pais_mor
         {
             get
             {
-                return countryResults;
+                return _pais_mor;
             }
             set
             {
-                countryResults = value;
+                _pais_mor = value;
             }
         }
         public string morada
         {
             get
             {
-                return addressResults;
+                return _morada;
             }
             set
             {
-                addressResults = value;
+                _morada = value;
             }
         }
         public string cp4
         {
             get
             {
-                return cp4Results;
+                return _cp4;
             }
             set
             {
-                cp4Results = value;
+                _cp4 = value;
             }
         }
         public string cp3
         {
             get
             {
-                return cp3Results;
+                return _cp3;
             }
             set
             {
-                cp3Results = value;
+                _cp3 = value;
             }
         }
         public string local_mor
         {
             get
             {
-                return localResults;
+                return _local_mor;
             }
             set
             {
-                localResults = value;
+                _local_mor = value;
             }
         }
     }
 
     public class PMorEe
     {
-        private string typeAddressExResults;
+        private string _tp_mor_ee;
 
-        private string countryExResults;
+        private string _pais_mor_ee;
 
-        private string addressExResults;
+        private string _morada_ee;
 
-        private string cp4ExResults;
+        private string _cp4_ee;
 
-        private string cp3ExResults;
+        private string _cp3_ee;
 
-        private string localExResults;
+        private string _local_mor_ee;
 
         public string tp_mor_ee 
         {
             get 
             {
-                return typeAddressExResults;
+                return _tp_mor_ee;
             } 
             set 
             { 
-                typeAddressExResults = value;
+                _tp_mor_ee = value;
             } 
         }
         public string pais_mor_ee
         {
             get
             {
-                return countryExResults;
+                return _pais_mor_ee;
             }
             set
             {
-                countryExResults = value;
+                _pais_mor_ee = value;
             }
         }
         public string morada_ee
         {
             get
             {
-                return addressExResults;
+                return _morada_ee;
             }
             set
             {
-                addressExResults = value;
+                _morada_ee = value;
             }
         }
         public string cp4_ee
         {
             get
             {
-                return cp4ExResults;
+                return _cp4_ee;
             }
             set
             {
-                cp4ExResults = value;
+                _cp4_ee = value;
             }
         }
         public string cp3_ee
         {
             get
             {
-                return cp3ExResults;
+                return _cp3_ee;
             }
             set
             {
-                cp3ExResults = value;
+                _cp3_ee = value;
             }
         }
         public string local_mor_ee
         {
             get
             {
-                return localExResults;
+                return _local_mor_ee;
             }
             set
             {
-                localExResults = value;
+                _local_mor_ee = value;
             }
         }
     }

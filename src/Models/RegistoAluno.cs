@@ -4,32 +4,32 @@ namespace SysaVex.Models
 {
     public class RegistoAluno
     {
-        private string dtExtResults, swResults, swVerResults, uoResults, anoLetResults;
+        private string _dt_ext, _sw, _sw_ver, _uo, _ano_let;
 
         public string dt_ext
         {
-            get { return dtExtResults; }
-            set { dtExtResults = value; }
+            get { return _dt_ext; }
+            set { _dt_ext = value; }
         }
         public string sw
         {
-            get { return swResults; }
-            set { swResults = value; }
+            get { return _sw; }
+            set { _sw = value; }
         }
         public string sw_ver
         {
-            get { return swVerResults; }
-            set { swVerResults = value; }
+            get { return _sw_ver; }
+            set { _sw_ver = value; }
         }
         public string uo
         {
-            get { return uoResults; }
-            set { uoResults = value; }
+            get { return _uo; }
+            set { _uo = value; }
         }
         public string ano_let
         {
-            get { return anoLetResults; }
-            set { anoLetResults = value; }
+            get { return _ano_let; }
+            set { _ano_let = value; }
         }
         public List<PAln> p_alns { get; set; }
     }

@@ -60,34 +60,34 @@ namespace SysaVex.Models
 
         public class Message
         {
-            private string cod_msgResults;
+            private string _cod_msg;
 
             public string cod_msg
             {
                 get 
                 { 
-                    return cod_msgResults; 
+                    return _cod_msg; 
                 }
                 set 
                 { 
-                    cod_msgResults = value;
+                    _cod_msg = value;
                 }
             }
         }
 
         public class Pagas
         {
-            private string nReqResults;
+            private string _NReq;
 
             public string NReq
             {
                 get 
                 { 
-                    return nReqResults; 
+                    return _NReq; 
                 }
                 set 
                 { 
-                    nReqResults = value;
+                    _NReq = value;
                 }
             }
         }
