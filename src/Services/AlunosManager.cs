@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using SysaVex.Models;
 
 namespace SysaVex.Services
 {
@@ -9,17 +11,17 @@ namespace SysaVex.Services
         {
             FileManager f = new FileManager();
 
-            bool lServe2003 = Utils.IsWindowsServer2003();
+            bool isServer2003 = Utils.IsWindowsServer2003();
 
             string baseUrl = EndPointManager.BaseUrlProducao;
             string endpoint = "ords/norvirio/ent/";
-            if (lServe2003)
+            if (isServer2003)
             {
                 baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
-            SysaVex.Models.Credenciais credenciaisAlunos = Services.CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos);
+            Credenciais credenciaisAlunos = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos);
 
             if (credenciaisAlunos == null)
             {
@@ -27,24 +29,24 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.PlanosCurriculares), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(EndPoint.PlanosCurriculares), credenciaisAlunos, Path, FileName, isServer2003, out Msg);
         }
 
         public bool EnviarTurmasSalas(string Path, string FileName, ref string Msg)
         {
             FileManager f = new FileManager();
 
-            bool lServe2003 = Utils.IsWindowsServer2003();
+            bool isServer2003 = Utils.IsWindowsServer2003();
 
             string baseUrl = EndPointManager.BaseUrlProducao;
             string endpoint = "ords/norvirio/ent/";
-            if (lServe2003)
+            if (isServer2003)
             {
                 baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
-            SysaVex.Models.Credenciais credenciaisAlunos = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos);
+            Credenciais credenciaisAlunos = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos);
 
             if (credenciaisAlunos == null)
             {
@@ -52,24 +54,24 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Turmas), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(EndPoint.Turmas), credenciaisAlunos, Path, FileName, isServer2003, out Msg);
         }
 
         public bool EnviarAlunos(string Path, string FileName, ref string Msg)
         {
             FileManager f = new FileManager();
 
-            bool lServe2003 = Utils.IsWindowsServer2003();
+            bool isServer2003 = Utils.IsWindowsServer2003();
 
             string baseUrl = EndPointManager.BaseUrlProducao;
             string endpoint = "ords/norvirio/ent/";
-            if (lServe2003)
+            if (isServer2003)
             {
                 baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
-            SysaVex.Models.Credenciais credenciaisAlunos = Services.CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos);
+            Credenciais credenciaisAlunos = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos);
 
             if (credenciaisAlunos == null)
             {
@@ -77,24 +79,24 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Alunos), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(EndPoint.Alunos), credenciaisAlunos, Path, FileName, isServer2003, out Msg);
         }
 
         public bool EnviarProfessores(string Path, string FileName, ref string Msg)
         {
             FileManager f = new FileManager();
 
-            bool lServe2003 = Utils.IsWindowsServer2003();
+            bool isServer2003 = Utils.IsWindowsServer2003();
 
             string baseUrl = EndPointManager.BaseUrlProducao;
             string endpoint = "ords/norvirio/ent/";
-            if (lServe2003)
+            if (isServer2003)
             {
                 baseUrl = EndPointManager.BaseUrlInvovar;
                 endpoint = "norvirio/";
             }
 
-            SysaVex.Models.Credenciais credenciaisAlunos = Services.CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos);
+            Credenciais credenciaisAlunos = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos);
 
             if (credenciaisAlunos == null)
             {
@@ -102,14 +104,14 @@ namespace SysaVex.Services
                 return false;
             }
             else
-                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(AlunosManager.EndPoint.Professores), credenciaisAlunos, Path, FileName, lServe2003, out Msg);
+                return f.EnviarFicheiro(baseUrl, endpoint + Utils.GetEnumDescription(EndPoint.Professores), credenciaisAlunos, Path, FileName, isServer2003, out Msg);
         }
 
         public bool EnvioTestesFicheiro(EndPoint Ep, string Path, string FileName, ref string Msg)
         {
             FileManager f = new FileManager();
 
-            SysaVex.Models.Credenciais credenciaisAlunos = Services.CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, true);
+            Credenciais credenciaisAlunos = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, true);
 
             if (credenciaisAlunos == null)
             {
@@ -129,7 +131,7 @@ namespace SysaVex.Services
         {
             FileManager f = new FileManager();
 
-            SysaVex.Models.Credenciais credenciaisAlunos = Services.CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, true);
+            Credenciais credenciaisAlunos = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, true);
 
             if (credenciaisAlunos == null)
             {
@@ -140,13 +142,13 @@ namespace SysaVex.Services
                 return f.EnviarFicheiro(EndPointManager.BaseUrlInvovar, "igefetest/" + Utils.GetEnumDescription(Ep), credenciaisAlunos, Path, FileName, true, out Msg);
         }
         
-        public SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> SetAlunosFinalistas(SysaVex.Models.AlunosFinalistas dados, bool testes)
+        public Resultado<RespostaEnvio> SetAlunosFinalistas(AlunosFinalistas dados, bool testes)
         {
-            SysaVex.Models.Credenciais credenciais = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, testes);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, testes);
 
             if (credenciais == null)
             {
-                return new SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio>()
+                return new Resultado<RespostaEnvio>()
                 {
                     Msg = "As credenciais são inválidas"
                 };
@@ -156,19 +158,18 @@ namespace SysaVex.Services
             des.Add("username", credenciais.UserName);
             des.Add("password", credenciais.Password);
 
-            SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> r = SysaVex.Services.Utils.POSTdados("ords/norvirio/ent/alunos_finalistas", dados, testes, des);
-            return r;
+            return Utils.POSTdados("ords/norvirio/ent/alunos_finalistas", dados, testes, des);
         }
 
-        public SysaVex.Models.Resultado<SysaVex.Models.RespostaRegistoAluno> RegistoAluno(SysaVex.Models.RegistoAluno dados, bool testes)
+        public Resultado<RespostaRegistoAluno> RegistoAluno(RegistoAluno dados, bool testes)
         {
             EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
 
-            SysaVex.Models.Credenciais credenciais = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, testes);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, testes);
 
             if (credenciais == null)
             {
-                return new SysaVex.Models.Resultado<SysaVex.Models.RespostaRegistoAluno>()
+                return new Resultado<RespostaRegistoAluno>()
                 {
                     Msg = "As credenciais são inválidas"
                 };
@@ -178,19 +179,18 @@ namespace SysaVex.Services
             des.Add("username", credenciais.UserName);
             des.Add("password", credenciais.Password);
 
-            var r = SysaVex.Services.Utils.POSTdadosV2<SysaVex.Models.RespostaRegistoAluno>("ords/norvirio/alunos/registo_aluno", dados, testes, des);
-            return r;
+            return Utils.POSTdadosV2<RespostaRegistoAluno>("ords/norvirio/alunos/registo_aluno", dados, testes, des);
         }
 
-        public SysaVex.Models.Resultado<SysaVex.Models.RespostaRegistoAluno> RegistoAluno(string json, bool testes)
+        public Resultado<RespostaRegistoAluno> RegistoAluno(string json, bool testes)
         {
             EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
 
-            SysaVex.Models.Credenciais credenciais = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, testes);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, testes);
 
             if (credenciais == null)
             {
-                return new SysaVex.Models.Resultado<SysaVex.Models.RespostaRegistoAluno>()
+                return new Resultado<RespostaRegistoAluno>()
                 {
                     Msg = "As credenciais são inválidas"
                 };
@@ -200,7 +200,7 @@ namespace SysaVex.Services
             des.Add("username", credenciais.UserName);
             des.Add("password", credenciais.Password);
 
-            var r = SysaVex.Services.Utils.POSTdadosV3<SysaVex.Models.RespostaRegistoAluno>("ords/norvirio/alunos/registo_aluno", json, testes, des);
+            var r = Utils.POSTdadosV3<RespostaRegistoAluno>("ords/norvirio/alunos/registo_aluno", json, testes, des);
 
             if (r.Success == false && r.Dados != null && r.Dados.messages != null)
             {
@@ -215,15 +215,15 @@ namespace SysaVex.Services
             return r;
         }
 
-        public SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> MatriculaAluno(SysaVex.Models.MatriculaAluno dados, bool testes)
+        public Resultado<RespostaEnvio> MatriculaAluno(MatriculaAluno dados, bool testes)
         {
             EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
 
-            SysaVex.Models.Credenciais credenciais = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, testes);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, testes);
 
             if (credenciais == null)
             {
-                return new SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio>()
+                return new Resultado<RespostaEnvio>()
                 {
                     Msg = "As credenciais são inválidas"
                 };
@@ -233,19 +233,18 @@ namespace SysaVex.Services
             des.Add("username", credenciais.UserName);
             des.Add("password", credenciais.Password);
 
-            SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> r = SysaVex.Services.Utils.POSTdadosV2<SysaVex.Models.RespostaEnvio>("ords/norvirio/alunos/matricula_aluno", dados, testes, des);
-            return r;
+            return Utils.POSTdadosV2<RespostaEnvio>("ords/norvirio/alunos/matricula_aluno", dados, testes, des);
         }
 
-        public SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> MatriculaAluno(string json, bool testes)
+        public Resultado<RespostaEnvio> MatriculaAluno(string json, bool testes)
         {
             EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
 
-            SysaVex.Models.Credenciais credenciais = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, testes);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, testes);
 
             if (credenciais == null)
             {
-                return new SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio>()
+                return new Resultado<RespostaEnvio>()
                 {
                     Msg = "As credenciais são inválidas"
                 };
@@ -255,7 +254,7 @@ namespace SysaVex.Services
             des.Add("username", credenciais.UserName);
             des.Add("password", credenciais.Password);
 
-            var r = SysaVex.Services.Utils.POSTdadosV3<SysaVex.Models.RespostaEnvio>("ords/norvirio/alunos/matricula_aluno", json, testes, des);
+            var r = Utils.POSTdadosV3<RespostaEnvio>("ords/norvirio/alunos/matricula_aluno", json, testes, des);
 
             if (r.Success == false && r.Dados != null && r.Dados.messages != null)
             {
@@ -270,15 +269,15 @@ namespace SysaVex.Services
             return r;
         }
 
-        public SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> AulasEscola(SysaVex.Models.AulasEscola dados, bool testes)
+        public Resultado<RespostaEnvio> AulasEscola(AulasEscola dados, bool testes)
         {
             EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
 
-            SysaVex.Models.Credenciais credenciais = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, testes);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, testes);
 
             if (credenciais == null)
             {
-                return new SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio>()
+                return new Resultado<RespostaEnvio>()
                 {
                     Msg = "As credenciais são inválidas"
                 };
@@ -288,19 +287,18 @@ namespace SysaVex.Services
             des.Add("username", credenciais.UserName);
             des.Add("password", credenciais.Password);
 
-            SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> r = SysaVex.Services.Utils.POSTdadosV2<SysaVex.Models.RespostaEnvio>("ords/norvirio/alunos/aulas_escola", dados, testes, des);
-            return r;
+            return Utils.POSTdadosV2<RespostaEnvio>("ords/norvirio/alunos/aulas_escola", dados, testes, des);
         }
 
-        public SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio> AulasEscola(string json, bool testes)
+        public Resultado<RespostaEnvio> AulasEscola(string json, bool testes)
         {
             EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
 
-            SysaVex.Models.Credenciais credenciais = CredentialManager.GetCredencialPrograma(SysaVex.Models.Credenciais.Programa.Alunos, testes);
+            Credenciais credenciais = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos, testes);
 
             if (credenciais == null)
             {
-                return new SysaVex.Models.Resultado<SysaVex.Models.RespostaEnvio>()
+                return new Resultado<RespostaEnvio>()
                 {
                     Msg = "As credenciais são inválidas"
                 };
@@ -310,7 +308,7 @@ namespace SysaVex.Services
             des.Add("username", credenciais.UserName);
             des.Add("password", credenciais.Password);
 
-            var r = SysaVex.Services.Utils.POSTdadosV3<SysaVex.Models.RespostaEnvio>("ords/norvirio/alunos/aulas_escola", json, testes, des);
+            var r = Utils.POSTdadosV3<RespostaEnvio>("ords/norvirio/alunos/aulas_escola", json, testes, des);
 
             if (!r.Success && r.Dados != null && r.Dados.messages != null && r.Dados.messages.Any())
             {
@@ -328,13 +326,13 @@ namespace SysaVex.Services
 
         public enum EndPoint
         {
-            [System.ComponentModel.Description("planos_curriculares")]
+            [Description("planos_curriculares")]
             PlanosCurriculares = 0,
-            [System.ComponentModel.Description("turmas")]
+            [Description("turmas")]
             Turmas,
-            [System.ComponentModel.Description("alunos")]
+            [Description("alunos")]
             Alunos,
-            [System.ComponentModel.Description("professores")]
+            [Description("professores")]
             Professores
         }
 
