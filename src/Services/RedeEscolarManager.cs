@@ -180,7 +180,6 @@ namespace SysaVex.Services
 			// Execução do request
 			IRestResponse<T> RestResult = Client.Execute<T>(Request);
 
-			var Content = RestResult.Content;
 			var StatusDescription = "";
 			var StatusCode = "";
 
@@ -211,18 +210,16 @@ namespace SysaVex.Services
 
 			return RestResult.Data;
 		}
-		public Resultado<List<InfoDetEscola>> GetInformacaoDetalhadaEscolas(Models.FiltroDetEscola filtroDados, bool testes)
+		public Resultado<List<InfoDetEscola>> GetInformacaoDetalhadaEscolas(FiltroDetEscola filtroDados, bool testes)
 		{
-			Credenciais Cred = null;
-			Cred = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Pessoal, testes);
+			Credenciais Cred = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Pessoal, testes);
 
 			if (Cred == null)
 			{
-				Resultado<List<InfoDetEscola>> resposta = new Resultado<List<InfoDetEscola>>()
+				return new Resultado<List<InfoDetEscola>>()
 				{
 					Msg = "As credenciais são inválidas"
 				};
-				return resposta;
 			}
 
 			Dictionary<string, string> headerValues = new Dictionary<string, string>();
@@ -255,7 +252,7 @@ namespace SysaVex.Services
 			if (JSON[JSON.Length - 1] == '"')
 				JSON = JSON.Remove(JSON.Length - 1, 1);
 
-			JSON = JSON.Replace(@"\n", System.Environment.NewLine);
+			JSON = JSON.Replace(@"\n", Environment.NewLine);
 			JSON = JSON.Replace("\\", "");
 
 			Response.Content = JSON;
@@ -263,8 +260,7 @@ namespace SysaVex.Services
 
 			try
 			{
-				RespostaEnvio ret = Deserializer.Deserialize<RespostaEnvio>(Response);
-				return ret;
+				return Deserializer.Deserialize<RespostaEnvio>(Response);
 			}
 			catch
 			{
@@ -303,7 +299,7 @@ namespace SysaVex.Services
 		public static string GetEnumDescription(Enum value)
 		{
 			System.Reflection.FieldInfo fi = value.GetType().GetField(value.ToString());
-			System.ComponentModel.DescriptionAttribute[] attributes = (System.ComponentModel.DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
+			DescriptionAttribute[] attributes = (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
 			if (attributes != null && attributes.Length > 0)
 			{
 				return attributes[0].Description;
@@ -332,15 +328,14 @@ namespace SysaVex.Services
 			if (JSON[JSON.Length - 1] == '"')
 				JSON = JSON.Remove(JSON.Length - 1, 1);
 
-			JSON = JSON.Replace(@"\n", System.Environment.NewLine);
+			JSON = JSON.Replace(@"\n", Environment.NewLine);
 			JSON = JSON.Replace("\\", "");
 
 			Response.Content = JSON;
 
 			try
 			{
-				List<OrcamentoAtribuido> ret = Deserializer.Deserialize<List<OrcamentoAtribuido>>(Response);
-				return ret;
+				return Deserializer.Deserialize<List<OrcamentoAtribuido>>(Response);
 			}
 			catch
 			{
@@ -365,15 +360,14 @@ namespace SysaVex.Services
 			if (JSON[JSON.Length - 1] == '"')
 				JSON = JSON.Remove(JSON.Length - 1, 1);
 
-			JSON = JSON.Replace(@"\n", System.Environment.NewLine);
+			JSON = JSON.Replace(@"\n", Environment.NewLine);
 			JSON = JSON.Replace("\\", "");
 
 			Response.Content = JSON;
 
 			try
 			{
-				T ret = Deserializer.Deserialize<T>(Response);
-				return ret;
+				return Deserializer.Deserialize<T>(Response);
 			}
 			catch
 			{
@@ -411,7 +405,7 @@ namespace SysaVex.Services
 			}
 
 			RestClient Client = new RestClient(BaseUrl);
-			RestRequest Request = new RestRequest(EndP, RestSharp.Method.POST);
+			RestRequest Request = new RestRequest(EndP, Method.POST);
 			Request.Timeout = 1000 * 1000;
 			Request.RequestFormat = DataFormat.Json;
 
@@ -427,7 +421,7 @@ namespace SysaVex.Services
 
 			// Forçar processar o Deserializer em vez da resposta por defeito que não vem na variável data
 			if (IsServer2003)
-				RestResult.Data = Utils.DeserializeObj<RespostaEnvio>(RestResult, RestResult.Content);
+				RestResult.Data = DeserializeObj<RespostaEnvio>(RestResult, RestResult.Content);
 
 			var StatusDescription = "";
 
@@ -472,7 +466,7 @@ namespace SysaVex.Services
 
 			RestClient Client = new RestClient(BaseUrl);
 
-			RestRequest Request = new RestRequest(endP, RestSharp.Method.POST);
+			RestRequest Request = new RestRequest(endP, Method.POST);
 
 			Request.Timeout = 1000 * 1000;
 			Request.RequestFormat = DataFormat.Json;
@@ -491,7 +485,7 @@ namespace SysaVex.Services
 
 			// Forçar processar o Deserializer em vez da resposta por defeito que não vem na variável data
 			if (YouAreOnWindowsServer2003)
-				RestResult.Data = Utils.DeserializeObj<T>(RestResult, RestResult.Content);
+				RestResult.Data = DeserializeObj<T>(RestResult, RestResult.Content);
 
 			var StatusDescription = "";
 
@@ -536,7 +530,7 @@ namespace SysaVex.Services
 
 			RestClient Client = new RestClient(BaseUrl);
 
-			RestRequest Request = new RestRequest(endP, RestSharp.Method.POST);
+			RestRequest Request = new RestRequest(endP, Method.POST);
 
 			Request.Timeout = 1000 * 1000;
 			Request.RequestFormat = DataFormat.Json;
@@ -553,7 +547,7 @@ namespace SysaVex.Services
 
 			// Forçar processar o Deserializer em vez da resposta por defeito que não vem na variável data
 			if (YouAreOnWindowsServer2003)
-				RestResult.Data = Utils.DeserializeObj<T>(RestResult, RestResult.Content);
+				RestResult.Data = DeserializeObj<T>(RestResult, RestResult.Content);
 
 			var StatusDescription = "";
 
@@ -601,7 +595,7 @@ namespace SysaVex.Services
 
 			RestClient Client = new RestClient(BaseUrl);
 
-			RestRequest Request = new RestRequest(EndP, RestSharp.Method.POST);
+			RestRequest Request = new RestRequest(EndP, Method.POST);
 
 			Request.Timeout = 1000 * 1000;
 			Request.RequestFormat = DataFormat.Json;
@@ -618,7 +612,7 @@ namespace SysaVex.Services
 
 			// Forçar processar o Deserializer em vez da resposta por defeito que não vem na variável data
 			if (IsServer2003)
-				RestResult.Data = Utils.DeserializeObj<RespostaEnvio>(RestResult, RestResult.Content);
+				RestResult.Data = DeserializeObj<RespostaEnvio>(RestResult, RestResult.Content);
 
 			var StatusDescription = "";
 
@@ -677,7 +671,7 @@ namespace SysaVex.Services
 
 			RestClient Client = new RestClient(BaseUrl);
 
-			RestRequest Request = new RestRequest(EndP, RestSharp.Method.GET);
+			RestRequest Request = new RestRequest(EndP, Method.GET);
 
 			Request.Timeout = 1000 * 1000;
 
@@ -689,7 +683,7 @@ namespace SysaVex.Services
 
 			// Forçar processar o Deserializer em vez da resposta por defeito que não vem na variável data
 			if (IsServer2003)
-				RestResult.Data = Utils.DeserializeObj<T>(RestResult, RestResult.Content);
+				RestResult.Data = DeserializeObj<T>(RestResult, RestResult.Content);
 
 			var StatusDescription = "";
 
