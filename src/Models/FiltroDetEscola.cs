@@ -1,5 +1,3 @@
-using SysaVex.Models;
-
 namespace SysaVex.Models
 {
     public class FiltroDetEscola

@@ -692,8 +692,7 @@ namespace SysaVex.Services
             if (SincronizacaoCompleta)
                 parametros.Add("Sinc_completa", "S");
 
-            var info = Utils.GETdados<PedidosCompromissos>(Endpoint, Testes, parametros);
-            return info;
+            return Utils.GETdados<PedidosCompromissos>(Endpoint, Testes, parametros);
         }
 
         /// <summary>
@@ -819,8 +818,7 @@ namespace SysaVex.Services
             parametros.Add("nif", nif.ToString());
             parametros.Add("ano", ano.ToString());
             parametros.Add("n_doc", n_doc);
-            var info = Utils.GETdados<DocumentoReceita>("ords/norvirio/sync/get_doc_receita", false, parametros);
-            return info;
+            return Utils.GETdados<DocumentoReceita>("ords/norvirio/sync/get_doc_receita", false, parametros);
 
         }
 
@@ -860,8 +858,7 @@ namespace SysaVex.Services
             else
                 parametros.Add("modulo", modulo.ToString());
 
-            var info = Utils.GETdados<DadosDisponibilidades>(Endpoint, testes, parametros);
-            return info;
+            return Utils.GETdados<DadosDisponibilidades>(Endpoint, testes, parametros);
 
         }
 

@@ -15,7 +15,6 @@ namespace SysaVex.Services
             if (myListaDisciplinas == null || myListaDisciplinas.Any() == false)
             {
                 myListaDisciplinas = new List<Disciplina>();
-                var MachineWindowsServer2003 = Utils.IsWindowsServer2003();
                 EndPointManager.BaseUrlTestesNew = "https://itetp24.norvirio.mec.pt/";
                 var epUrl = "ords/norvirio/adm/get_disciplinas";
                 Credenciais Credprog = CredentialManager.GetCredencialPrograma(Credenciais.Programa.Alunos);

@@ -84,7 +84,7 @@ namespace SysaVex.Services
             statusCode = response.StatusCode.ToString();
             if (response.StatusDescription != null)
                 statusDescription = response.StatusDescription;
-            if (response.StatusCode != System.Net.HttpStatusCode.OK)
+            if (response.StatusCode != HttpStatusCode.OK)
             {
                 if (Msg == "")
                     Msg = "Erro: FileName:" + fi.Name + "\r\nFileSize:" + fi.Length +
